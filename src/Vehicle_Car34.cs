@@ -29,7 +29,7 @@ namespace X_Car_Color_Editor
 
             // Token j of every group goes to list j, so each list holds one kind of index for all
             // sets. A non-numeric token makes Convert.ToInt32 throw.
-            for (int i = 1; i < tmpSplit.Length; i += step) { for (int j = 0; j < XotherInfo.Length; j++) XotherInfo[j].Add(Convert.ToInt32(tmpSplit[i + j])); }
+            for (int i = 1; i + step <= tmpSplit.Length; i += step) { for (int j = 0; j < XotherInfo.Length; j++) XotherInfo[j].Add(Convert.ToInt32(tmpSplit[i + j])); }
 
             // These share list objects with OtherInfo. Edits show through both, but a setter that
             // assigns a new list does not update the other.

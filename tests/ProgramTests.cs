@@ -9,7 +9,7 @@ public class ProgramTests
     public void ReadMakesTheItemsOfEachSection()
     {
         string[] lines = { "# comment", "", "col", "0,0,0,A,Black#Black", " 255,10,20,B,Red#Crimson ", "end", "car3",
-            "admiral, 0,1,2, 1,2,0", "end", "car4", "taxi 1,0,1,0 0,1,0,2", "end", "other", "1,1,1,A,B#C", "end" };
+            "admiral, 0,1,2, 1,2,0", "end", "car4", "taxi 1,0,1,0 0,1,0,2 3", "end", "other", "1,1,1,A,B#C", "end" };
         List<object> items = Program.Read(lines);
 
         Assert.Equal(4, items.Count);
