@@ -31,13 +31,13 @@ namespace X_Car_Color_Editor
         public ColorInfo(String trimmedLine, int Xid,int lineIndex)
         {
             String[] split = trimmedLine.Split('#');
-            String[] split2 = split[0].Trim().Split(',');
+            String[] parts = split[0].Trim().Split(',');
             this.Xid = Xid;
             Xname = split[1].Trim();
             // Each channel must be an integer from 0 to 255, or Convert or FromArgb throws.
-            Xcolor = Color.FromArgb(Convert.ToInt32(split2[0]), Convert.ToInt32(split2[1]), Convert.ToInt32(split2[2]));
-            XpolicePrefix = split2[3].Trim();
-            XpoliceColor = split2[4].Trim();
+            Xcolor = Color.FromArgb(Convert.ToInt32(parts[0]), Convert.ToInt32(parts[1]), Convert.ToInt32(parts[2]));
+            XpolicePrefix = parts[3].Trim();
+            XpoliceColor = parts[4].Trim();
             this.LineIndex = lineIndex;
         }
         public int ID
